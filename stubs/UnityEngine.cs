@@ -1,5 +1,4 @@
-// A plain stand-in for the Unity engine, not the engine: only the members that src/ and example/ call.
-// Vector and rotation maths go to System.Numerics. There is no renderer and no mouse.
+// A plain stand-in for the Unity engine: only the members that src/ and example/ call; maths by System.Numerics.
 using System;
 using Num = System.Numerics;
 
@@ -25,9 +24,7 @@ public struct Vector3(float x, float y, float z)
     {
         var toTarget = target.Numerics - current.Numerics;
         var distance = toTarget.Length();
-        if (distance <= maxDistanceDelta)
-            return target;
-        return new Vector3(current.Numerics + toTarget / distance * maxDistanceDelta);
+        return distance <= maxDistanceDelta ? target : new Vector3(current.Numerics + toTarget / distance * maxDistanceDelta);
     }
 
     public override string ToString() => $"({x:0.##;-0.##;0}, {y:0.##;-0.##;0}, {z:0.##;-0.##;0})";
@@ -38,16 +35,12 @@ public struct Quaternion
 {
     public Vector3 eulerAngles;
 
+    internal const float Radians = MathF.PI / 180;
+
     public static Quaternion identity => new Quaternion();
 
-    internal Num.Quaternion Numerics
-    {
-        get
-        {
-            var radians = eulerAngles.Numerics * (MathF.PI / 180);
-            return Num.Quaternion.CreateFromYawPitchRoll(radians.Y, radians.X, radians.Z);
-        }
-    }
+    internal Num.Quaternion Numerics =>
+        Num.Quaternion.CreateFromYawPitchRoll(eulerAngles.y * Radians, eulerAngles.x * Radians, eulerAngles.z * Radians);
 }
 
 public class Transform
@@ -67,7 +60,7 @@ public class Transform
         if (direction == Num.Vector3.Zero)
             return;
         direction = Num.Vector3.Normalize(direction);
-        eulerAngles = new Vector3(-MathF.Asin(direction.Y), MathF.Atan2(direction.X, direction.Z), 0) * (180 / MathF.PI);
+        eulerAngles = new Vector3(-MathF.Asin(direction.Y), MathF.Atan2(direction.X, direction.Z), 0) * (1 / Quaternion.Radians);
     }
 
     public Vector3 TransformPoint(Vector3 point) =>
@@ -88,8 +81,7 @@ public class GameObject
 
 public static class Time
 {
-    public static float deltaTime;
-    public static float timeScale = 1;
+    public static float deltaTime, timeScale = 1;
 }
 
 public static class Application
@@ -99,8 +91,7 @@ public static class Application
 
 public static class Screen
 {
-    public static int width = 800;
-    public static int height = 600;
+    public static int width = 800, height = 600;
 }
 
 public static class Mathf
@@ -113,17 +104,15 @@ public static class Random
     public static int Range(int min, int max) => System.Random.Shared.Next(min, max);
 }
 
-public class WaitForSeconds
+public class WaitForSeconds(float seconds)
 {
-    public readonly float seconds;
-
-    public WaitForSeconds(float seconds) => this.seconds = seconds;
+    public readonly float seconds = seconds;
 }
 
 public class Terrain
 {
     public static Terrain activeTerrain;
-    // The terrain's shape: its height at x and z, set by the scene.
+    // Its shape, set by the scene: the height at x and z.
     public Func<float, float, float> height;
 
     public float SampleHeight(Vector3 worldPosition) => height(worldPosition.x, worldPosition.z);
@@ -151,25 +140,21 @@ public enum TextAnchor
     MiddleCenter
 }
 
-public class GUIStyleState
+public struct GUIStyleState
 {
     public Color textColor;
 }
 
 public class GUIStyle
 {
-    public GUIStyleState normal = new GUIStyleState();
+    public GUIStyleState normal;
     public TextAnchor alignment;
 
     public GUIStyle()
     {
     }
 
-    public GUIStyle(GUIStyle other)
-    {
-        normal.textColor = other.normal.textColor;
-        alignment = other.alignment;
-    }
+    public GUIStyle(GUIStyle other) => (normal, alignment) = (other.normal, other.alignment);
 }
 
 public class GUISkin
@@ -191,12 +176,7 @@ public static class GUI
     {
         dragged = false;
         func(id);
-        if (dragged)
-        {
-            clientRect.x += drag.X;
-            clientRect.y += drag.Y;
-        }
-        return clientRect;
+        return dragged ? new Rect(clientRect.x + drag.X, clientRect.y + drag.Y, clientRect.width, clientRect.height) : clientRect;
     }
 
     // No renderer: a label is written to the console.

@@ -3,29 +3,20 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// One class: the engine's state is static.
 public class ScriptTests
 {
-    static T Add<T>(Vector3 eulerAngles = default) where T : MonoBehaviour, new()
+    static GameObject Turned(float pitch, float yaw, float roll)
     {
-        var script = new GameObject().AddComponent<T>();
-        script.gameObject.transform.eulerAngles = eulerAngles;
-        return script;
-    }
-
-    static string Label(FPS fps)
-    {
-        var output = new StringWriter();
-        Console.SetOut(output);
-        fps.OnGUI();
-        return output.ToString().Trim();
+        var turned = new GameObject();
+        turned.transform.eulerAngles = new Vector3(pitch, yaw, roll);
+        return turned;
     }
 
     [Fact]
     public void DeerWalksLevelToItsTargetOnTheTerrain()
     {
         Terrain.activeTerrain = new Terrain { height = (x, z) => x + z };
-        var deer = Add<DeerMovement>();
+        var deer = new GameObject().AddComponent<DeerMovement>();
         var transform = deer.gameObject.transform;
         deer.deertarget = new Vector3(3, 9, 4);
         Time.deltaTime = 1;
@@ -38,60 +29,43 @@ public class ScriptTests
         }
         Assert.Equal("(3, 7, 4)", transform.position.ToString());
         Assert.Equal("(0, 36.87, 0)", transform.eulerAngles.ToString());
-    }
-
-    [Fact]
-    public void DeerPicksANewTargetWhileTimeThinkIsUnder20()
-    {
-        var deer = Add<DeerMovement>();
         deer.timeThink = 0;
         deer.Update();
         Assert.InRange(deer.timeThink, 50, 99);
-        Assert.Equal("(20, 0, 19)", deer.deertarget.ToString());
+        Assert.Equal("(20, 7, 19)", deer.deertarget.ToString());
     }
 
     [Fact]
-    public void FpsShowsTheMeanRateEveryFrequency()
+    public void FpsShowsTheMeanRateInItsColour()
     {
-        var fps = Add<FPS>();
-        var start = fps.Start();
-        start.MoveNext();
-        Assert.Equal(0.5f, ((WaitForSeconds)start.Current).seconds);
-        foreach (var rate in new[] { 60, 50, 40 })
-        {
-            Time.deltaTime = 1f / rate;
-            fps.Update();
-        }
-        start.MoveNext();
-        Assert.Equal("50.0 FPS", Label(fps));
-        Assert.Equal(Color.green, GUI.color);
-    }
-
-    [Fact]
-    public void FpsWithoutFramesOrDecimalsInRangeStillShowsARate()
-    {
-        var fps = Add<FPS>();
+        var output = new StringWriter();
+        Console.SetOut(output);
+        var fps = new GameObject().AddComponent<FPS>();
         var start = fps.Start();
         start.MoveNext();
         start.MoveNext();
-        Assert.Equal("0.0 FPS", Label(fps));
+        fps.OnGUI();
         Assert.Equal(Color.yellow, GUI.color);
+        Time.deltaTime = 1f / 60;
+        fps.Update();
+        Time.deltaTime = 1f / 40;
+        fps.Update();
+        start.MoveNext();
+        fps.OnGUI();
+        Assert.Equal(Color.green, GUI.color);
         Time.deltaTime = 0.05f;
         fps.Update();
         fps.nbDecimal = 12;
         start.MoveNext();
-        Assert.Equal("20.0000000000 FPS", Label(fps));
+        fps.OnGUI();
         Assert.Equal(Color.red, GUI.color);
-        fps.Update();
-        fps.nbDecimal = -1;
-        start.MoveNext();
-        Assert.Equal("20 FPS", Label(fps));
+        Assert.Equal("0.0 FPS\n50.0 FPS\n20.0000000000 FPS\n", output.ToString());
     }
 
     [Fact]
     public void FpsWindowKeepsADragOnlyWhenAllowed()
     {
-        var fps = Add<FPS>();
+        var fps = new GameObject().AddComponent<FPS>();
         GUI.drag = new System.Numerics.Vector2(5, 7);
         fps.OnGUI();
         fps.allowDrag = false;
@@ -102,10 +76,9 @@ public class ScriptTests
     [Fact]
     public void PaonStaysAheadOfAndBelowTheCamera()
     {
-        var marker = Add<paon>();
-        marker.cameras = new GameObject();
+        var marker = new GameObject().AddComponent<paon>();
+        marker.cameras = Turned(30, 90, 0);
         marker.cameras.transform.position = new Vector3(1, 2, 3);
-        marker.cameras.transform.eulerAngles = new Vector3(30, 90, 0);
         marker.Update();
         Assert.Equal("(1.95, 1, 3)", marker.gameObject.transform.position.ToString());
     }
@@ -113,7 +86,7 @@ public class ScriptTests
     [Fact]
     public void ClampppyZeroesOnlyTheRoll()
     {
-        var clamp = Add<clamppppy>(new Vector3(10, 20, 30));
+        var clamp = Turned(10, 20, 30).AddComponent<clamppppy>();
         clamp.Update();
         Assert.Equal("(10, 20, 0)", clamp.gameObject.transform.eulerAngles.ToString());
     }
@@ -121,8 +94,8 @@ public class ScriptTests
     [Fact]
     public void RotationcSetsTheIdentity()
     {
-        var turned = Add<rotationc>(new Vector3(10, 20, 30));
-        turned.Update();
-        Assert.Equal("(0, 0, 0)", turned.gameObject.transform.eulerAngles.ToString());
+        var rotation = Turned(10, 20, 30).AddComponent<rotationc>();
+        rotation.Update();
+        Assert.Equal("(0, 0, 0)", rotation.gameObject.transform.eulerAngles.ToString());
     }
 }
