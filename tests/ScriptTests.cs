@@ -84,7 +84,7 @@ public class ScriptTests
     }
 
     [Fact]
-    public void ClampppyZeroesOnlyTheRoll()
+    public void ClamppppyZeroesOnlyTheRoll()
     {
         var clamp = Turned(10, 20, 30).AddComponent<clamppppy>();
         clamp.Update();
