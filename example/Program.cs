@@ -8,7 +8,6 @@ camera.transform.position = new Vector3(0, 2, 0);
 clamped.transform.eulerAngles = new Vector3(10, 20, 30);
 turned.transform.eulerAngles = new Vector3(0, 45, 0);
 var walk = deer.AddComponent<DeerMovement>();
-walk.deertarget = new Vector3(2, 0, 3);
 var follow = marker.AddComponent<paon>();
 follow.cameras = camera;
 var fps = new GameObject().AddComponent<FPS>();

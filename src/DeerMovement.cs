@@ -21,6 +21,7 @@ public class DeerMovement : MonoBehaviour
 
     public virtual void Update()
     {
+        timeThink--;
         while (timeThink < 20)
         {
             timeThink = UnityEngine.Random.Range(50, 100);

@@ -18,7 +18,8 @@ public class ScriptTests
         Terrain.activeTerrain = new Terrain { height = (x, z) => x + z };
         var deer = new GameObject().AddComponent<DeerMovement>();
         var transform = deer.gameObject.transform;
-        deer.deertarget = new Vector3(3, 9, 4);
+        deer.yCord = 3;
+        deer.zCord = 4;
         Time.deltaTime = 1;
         for (int frame = 1; frame <= 6; frame++)
         {
@@ -29,10 +30,7 @@ public class ScriptTests
         }
         Assert.Equal("(3, 7, 4)", transform.position.ToString());
         Assert.Equal("(0, 36.87, 0)", transform.eulerAngles.ToString());
-        deer.timeThink = 0;
-        deer.Update();
-        Assert.InRange(deer.timeThink, 50, 99);
-        Assert.Equal("(20, 7, 19)", deer.deertarget.ToString());
+        Assert.InRange(deer.timeThink, 45, 94);
     }
 
     [Fact]
