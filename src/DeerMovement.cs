@@ -42,11 +42,10 @@ public class DeerMovement : MonoBehaviour
     {
         // Runs after Update's move and snaps the deer to the terrain height under its new
         // position.
-        var num = Terrain.activeTerrain.SampleHeight(gameObject.transform.position);
-        Vector3 val = gameObject.transform.position;
-        var num2 = num;
-        val.y = num2;
-        gameObject.transform.position = val;
+        var height = Terrain.activeTerrain.SampleHeight(gameObject.transform.position);
+        Vector3 position = gameObject.transform.position;
+        position.y = height;
+        gameObject.transform.position = position;
     }
 
     public virtual void Main()
