@@ -15,12 +15,10 @@ public class clamppppy : MonoBehaviour
 
     public virtual void Update()
     {
-        int num = 0;
-        Vector3 val = gameObject.transform.eulerAngles;
-        var num2 = (float)num;
+        Vector3 angles = gameObject.transform.eulerAngles;
         // Only roll is zeroed each frame. Pitch and yaw stay free.
-        val.z = num2;
-        gameObject.transform.eulerAngles = val;
+        angles.z = 0f;
+        gameObject.transform.eulerAngles = angles;
     }
 
     public virtual void Main()
