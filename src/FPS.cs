@@ -35,11 +35,11 @@ public class FPS : MonoBehaviour
         {
             // The sum of per-frame rates divided by the frame count, e.g. 60, 50 and 40 give 50.
             // The guard avoids dividing by zero when no frame ran.
-            var num = accum / (frames <= 0 ? 1 : frames);
+            var rate = accum / (frames <= 0 ? 1 : frames);
             // Builds a format such as "f1", clamped to 0–10 decimals.
-            sFPS = num.ToString((string)RuntimeServices.op_Addition("f", (object)Mathf.Clamp(nbDecimal, 0, 10)));
+            sFPS = rate.ToString((string)RuntimeServices.op_Addition("f", Mathf.Clamp(nbDecimal, 0, 10)));
             // Rates of 30 or more show green, 10 or less yellow, anything between red.
-            color = num >= 30f ? Color.green : (num <= 10f ? Color.yellow : Color.red);
+            color = rate >= 30f ? Color.green : (rate <= 10f ? Color.yellow : Color.red);
             accum = 0f;
             frames = 0;
             yield return new WaitForSeconds(frequency);
@@ -56,7 +56,7 @@ public class FPS : MonoBehaviour
     public virtual void OnGUI()
     {
         // Created here because GUI.skin can only be read inside OnGUI.
-        if (RuntimeServices.EqualityOperator((object)style, (object)null))
+        if (RuntimeServices.EqualityOperator(style, null))
         {
             style = new GUIStyle(GUI.skin.label);
             style.normal.textColor = Color.white;
